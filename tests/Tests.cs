@@ -4,11 +4,9 @@ using UnityEngine;
 using Xunit;
 
 public class Tests {
-	StringWriter output = new StringWriter();
+	StringWriter output = new();
 
 	public Tests() {
-		GameObject.scene.Clear();
-		Application.loadedLevel = 0;
 		Time.deltaTime = 0.1f;
 		Console.SetOut(output);
 	}
@@ -31,11 +29,14 @@ public class Tests {
 	[InlineData(500, "LoadLevelAsync Knockout Race", "Loading complete")]
 	[InlineData(50, "", "")]
 	public void MenuClickRunsItsButton(float x, string first, string last) {
-		Example.Click(Example.Menu(), x, 0);
+		StartScreen menu = Example.Menu();
+		Example.Click(menu, x, 0);
+		Example.Click(menu, x, 0);
 		string text = output.ToString();
 		Assert.Contains(first, text);
 		Assert.Contains(last, text);
 		Assert.Equal(first == "", text == "");
+		Assert.Equal(text.IndexOf("complete"), text.LastIndexOf("complete"));
 	}
 
 	[Fact]

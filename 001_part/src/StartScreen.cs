@@ -28,6 +28,7 @@ public class StartScreen : MonoBehaviour {
 			{
 				Application.OpenURL("http://www.games-portal.example/?utm_source=portal&utm_medium=games&utm_content=moregames_btn&utm_campaign=desertsupreme");
 			}
+			if (isLoading) return;
 			
 			if (hit.transform.name=="play_btn1")
 			{

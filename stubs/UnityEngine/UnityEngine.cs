@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: only the members that the scripts and the host call.
+// A stand-in for the Unity engine: only the members the scripts and the host call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +28,7 @@ namespace UnityEngine {
 	}
 
 	public class GameObject {
-		public static List<GameObject> scene = new List<GameObject>();
+		public static List<GameObject> scene = new();
 		public Transform transform = new Transform();
 		public Camera camera;
 		public Vector3 colliderSize;
