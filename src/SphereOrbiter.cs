@@ -1,7 +1,7 @@
-using System;
+using UnityEngine;
 [System.Serializable]
-public class SphereOrbiter : UnityEngine.MonoBehaviour {
-    public UnityEngine.Transform sphereObject;
+public class SphereOrbiter : MonoBehaviour {
+    public Transform sphereObject;
     public int counter;
     public bool right;
     public bool left;
@@ -22,7 +22,7 @@ public class SphereOrbiter : UnityEngine.MonoBehaviour {
             counter = 0;
             change_dir();
         }
-        if (left) this.transform.RotateAround(sphereObject.position, UnityEngine.Vector3.up, speed * UnityEngine.Time.deltaTime); else this.transform.RotateAround(sphereObject.position, UnityEngine.Vector3.down, speed * UnityEngine.Time.deltaTime);
+        if (left) transform.RotateAround(sphereObject.position, Vector3.up, speed * Time.deltaTime); else transform.RotateAround(sphereObject.position, Vector3.down, speed * Time.deltaTime);
     }
     public void change_dir() {
         // If both flags are false, nothing flips.
