@@ -61,8 +61,7 @@ public class StartScreen : MonoBehaviour {
     IEnumerator LoadLevel(string Trackname)
     {
         // The name must match a scene added to the build settings.
-        AsyncOperation async = Application.LoadLevelAsync(Trackname);
-        yield return async;
+        yield return Application.LoadLevelAsync(Trackname);
         Debug.Log("Loading complete");
     }
 }
