@@ -7,6 +7,8 @@ public class Tests {
 	StringWriter output = new();
 
 	public Tests() {
+		GameObject.scene.Clear();
+		Application.loadedLevel = 0;
 		Time.deltaTime = 0.1f;
 		Console.SetOut(output);
 	}
